@@ -23,10 +23,10 @@ namespace RentaBex.PlayReal.Samples.Domain.GameState.Events
         {
         }
 
-        public DiceSelected(int playerLocalID, List<bool> DiceInDiceSelected)
+        public DiceSelected(int playerLocalID, List<bool> selectedDice)
         {
             PlayerLocalID = playerLocalID;
-            SelectedDice.AddRange(DiceInDiceSelected);
+            SelectedDice.AddRange(selectedDice);
             Time = DateTime.Now.Ticks;
         }
     }
