@@ -30,10 +30,10 @@ namespace RentaBex.PlayReal.Samples.Domain.GameState.Events
         /// <summary>
         /// Flags are copied into the field's own list; a null argument throws from AddRange.
         /// </summary>
-        public DicesSelected(int playerLocalID, List<bool> dicesIndicesSelected)
+        public DicesSelected(int playerLocalID, List<bool> selectedDices)
         {
             PlayerLocalID = playerLocalID;
-            SelectedDices.AddRange(dicesIndicesSelected);
+            SelectedDices.AddRange(selectedDices);
             // Ticks from the local clock at construction, not at sending.
             Time = DateTime.Now.Ticks;
         }
