@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices.ComTypes;
 using RentaBex.PlayReal.Plugin.Domain.GameState;
 using RentaBex.PlayReal.Plugin.Domain.Message;
 using ProtoBuf;
